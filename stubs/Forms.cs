@@ -34,6 +34,10 @@ namespace Xamarin.Forms
 
         public void SetValue(BindableProperty property, object value)
         {
+            if (Equals(GetValue(property), value))
+            {
+                return;
+            }
             values[property] = value;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(property.PropertyName));
         }
