@@ -23,12 +23,14 @@ public class CustomEntryTests
     }
 
     [Fact]
-    public void UnmaskedEntryStaysPlainTextUntilMaskIsSet()
+    public void UnmaskedEntryIsPlainTextAndMaskTogglesThePasswordType()
     {
         var entry = new CustomEntry();
         var control = Platform.CreateRendererWithContext(entry, new Context()).Control;
         Assert.Equal(InputTypes.ClassText, control.InputType);
         entry.Mask = true;
         Assert.Equal(Password, control.InputType);
+        entry.Mask = false;
+        Assert.Equal(InputTypes.ClassText, control.InputType);
     }
 }

@@ -63,6 +63,10 @@ namespace BrariNor.Xamarin.PlatformSpecificHelpers.CustomEntry
                     nativeEditText.InputType = InputTypes.TextVariationPassword |
                                                InputTypes.ClassText;
                 }
+                else
+                {
+                    nativeEditText.InputType = InputTypes.ClassText;
+                }
             }
         }
     }
