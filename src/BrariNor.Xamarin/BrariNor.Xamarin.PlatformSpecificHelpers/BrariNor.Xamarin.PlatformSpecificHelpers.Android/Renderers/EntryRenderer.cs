@@ -5,7 +5,6 @@ using BrariNor.Xamarin.PlatformSpecificHelpers.CustomEntry;
 using Android.Graphics.Drawables;
 using Android.Text;
 using Android.Widget;
-using DrawableShape = Android.Graphics.Drawables.ShapeType;
 
 [assembly: ExportRenderer(typeof(CustomEntry), typeof(CustomEntryRenderer))]
 namespace BrariNor.Xamarin.PlatformSpecificHelpers.CustomEntry
@@ -41,7 +40,7 @@ namespace BrariNor.Xamarin.PlatformSpecificHelpers.CustomEntry
                 nativeEditText.SetSingleLine(true);
 
                 var gradientDrawable = new GradientDrawable();
-                gradientDrawable.SetShape(DrawableShape.Rectangle);
+                gradientDrawable.SetShape(ShapeType.Rectangle);
                 gradientDrawable.SetColor(global::Android.Graphics.Color.Transparent);//change your color here
                 nativeEditText.SetBackground(gradientDrawable);
 
